@@ -97,12 +97,13 @@ public class level6Gorevleri : levelGorev, IGorev
 
     }
     /// <summary>
-    /// Marks objective one on the panel. The waypoint calls it at most once, guarded by its own
-    /// flag.
+    /// Marks objective one on the panel and sets the flag the final check needs. The waypoint
+    /// calls it at most once, guarded by its own flag.
     /// </summary>
     public void birinciGorevTamamlandi()
     {
         GameObject.Find("PanelGorevler").GetComponent<TMPro.Examples.TeleType>().gorev1OkDegistir(gorevOk);
         GameObject.Find("PanelGorevler").GetComponent<TMPro.Examples.TeleType>().Gorev1Yazdir("mission accomplished");
+        birinciGorevTamamlandiMi = true;
     }
 }
