@@ -93,8 +93,8 @@ namespace UnityEngine
                     ?? (args.Length == 1 ? Engine.method(b.GetType(), methodName, 0) : null);
                 if (m == null) continue;
                 received = true;
-                object[] given = m.GetParameters().Length == 0 ? new object[0] : args;
                 ParameterInfo[] ps = m.GetParameters();
+                object[] given = ps.Length == 0 ? new object[0] : args;
                 if (ps.Length == 1 && given[0] is IConvertible && !ps[0].ParameterType.IsInstanceOfType(given[0]))
                     given = new[] { Convert.ChangeType(given[0], ps[0].ParameterType) };
                 Engine.invoke(b, m, given);
@@ -182,8 +182,7 @@ namespace UnityEngine
         /// </summary>
         public static void Reset()
         {
-            objects = new List<GameObject>();
-            routines.Clear();
+            newScene();
             time = 0;
             pendingScene = null;
             SceneManager.activeScene = null;
