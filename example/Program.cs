@@ -19,6 +19,7 @@ Console.WriteLine("loading shown: "+GameObject.Find("Canvas/loading").activeSelf
 Engine.Run(0.5);
 
 string[] yazilanlar=new string[3];
+TextMeshProUGUI[] satirlar=GameObject.Find("PanelGorevler").GetComponent<TMPro.Examples.TeleType>().gorevTextPro;
 izle(8);
 GameObject kontrol=GameObject.Find("oyunKontrol");
 for(int i=1;i<=9;i++){
@@ -47,7 +48,7 @@ void izle(double saniye){
 	for(double t=0;t<saniye;t+=Engine.frameTime){
 		Engine.Frame();
 		for(int i=0;i<3;i++){
-			TextMeshProUGUI satir=GameObject.Find("PanelGorevler/gorev"+(i+1)).GetComponent<TextMeshProUGUI>();
+			TextMeshProUGUI satir=satirlar[i];
 			if(satir.text!=""&&satir.text!=yazilanlar[i]&&satir.maxVisibleCharacters>=satir.textInfo.characterCount){
 				yazilanlar[i]=satir.text;
 				Console.WriteLine("  mission "+(i+1)+": "+satir.text);

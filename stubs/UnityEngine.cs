@@ -166,7 +166,7 @@ namespace UnityEngine
         public static double time { get; private set; }
         internal static List<GameObject> objects = new List<GameObject>();
         static List<Routine> routines = new List<Routine>();
-        static bool inFrame;
+        internal static bool inFrame;
         internal static string pendingScene;
 
         class Routine
@@ -202,8 +202,6 @@ namespace UnityEngine
             go.transform.parent = null;
             objects.Remove(go);
         }
-
-        internal static bool running => inFrame;
 
         /// <summary>
         /// Awake, then Start, for each active behaviour that has not had them yet.
@@ -536,7 +534,7 @@ namespace UnityEngine.SceneManagement
         /// </summary>
         public static void LoadScene(string name)
         {
-            if (Engine.running)
+            if (Engine.inFrame)
             {
                 Engine.pendingScene = name;
                 return;
