@@ -31,6 +31,17 @@ public class LevelTests : SahneTesti {
 	}
 
 	[Fact]
+	public void ikinciGorevBirinciYazilirkenDeTamYazilir(){
+		SceneManager.LoadScene("level1");
+		Engine.Run(0.1);
+		string uzun=new string('x',100);
+		bul<TMPro.Examples.TeleType>("PanelGorevler").Gorev2Yazdir(uzun);
+		Engine.Run(2.8);
+		Assert.Equal(14,satir(1).maxVisibleCharacters);
+		Assert.Equal(100,satir(2).maxVisibleCharacters);
+	}
+
+	[Fact]
 	public void level1OldurmelerVeKirilanKutularlaBiter(){
 		yukle(1);
 		oldur(2);

@@ -9,7 +9,6 @@ namespace TMPro.Examples
         public TextMeshProUGUI[] gorevTextPro;
 
         private TextMeshProUGUI m_textMeshPro;
-        private bool yeniGorevYazdirildiMi;
 
 
         void Awake()
@@ -21,12 +20,12 @@ namespace TMPro.Examples
         }
 
         /// <summary>
-        /// Reads m_textMeshPro on every step, so the field must keep pointing at this line until
-        /// typing ends.
+        /// Keeps its own line and flag, so a line printed meanwhile does not stop or take over this one.
         /// </summary>
         IEnumerator GorevYazdir(string Gorev)
         {
-            yeniGorevYazdirildiMi = false;
+            TextMeshProUGUI m_textMeshPro = this.m_textMeshPro;
+            bool yeniGorevYazdirildiMi = false;
             m_textMeshPro.text = Gorev;
             // Rebuilds the mesh now so characterCount counts the new text, not the previous one.
             m_textMeshPro.ForceMeshUpdate();
