@@ -13,7 +13,7 @@ namespace TMPro.Examples
 
         void Awake()
         {
-            if (GetComponentInParent(typeof(Canvas)) as Canvas == null)
+            if (GetComponentInParent(typeof(Canvas)) == null)
             {
 
             }
