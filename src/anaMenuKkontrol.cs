@@ -158,12 +158,11 @@ public void levelAc(GameObject obj){
 	}
 }
 void levelAc(int levelSayisi){
-int deger=levelSayisi;
-deger+=tiklananMapNumarasi*bolumLevelSayisi;
-if(PlayerPrefs.GetInt("levelKilit"+deger.ToString())==1){
+levelSayisi+=tiklananMapNumarasi*bolumLevelSayisi;
+if(PlayerPrefs.GetInt("levelKilit"+levelSayisi.ToString())==1){
 		menuleriKaldir();
 		loading.SetActive(true);
-		StartCoroutine (bekletLevelAc("level"+deger));
+		StartCoroutine (bekletLevelAc("level"+levelSayisi));
 	}
 }
 IEnumerator bekletLevelAc(string level){
